@@ -567,6 +567,54 @@ namespace ICE_GTRADELib
       }
     }
     
+    event _DICE_gTradeEvents_LoginReadyEventHandler _DICE_gTradeEvents_Event.LoginReady
+    {
+      add { add_LoginReady(value); }
+      remove { remove_LoginReady(value); }
+    }
+    
+    event _DICE_gTradeEvents_LoginFailEventHandler _DICE_gTradeEvents_Event.LoginFail
+    {
+      add { add_LoginFail(value); }
+      remove { remove_LoginFail(value); }
+    }
+    
+    event _DICE_gTradeEvents_ConnectionLostEventHandler _DICE_gTradeEvents_Event.ConnectionLost
+    {
+      add { add_ConnectionLost(value); }
+      remove { remove_ConnectionLost(value); }
+    }
+    
+    event _DICE_gTradeEvents_OrderStatusEventHandler _DICE_gTradeEvents_Event.OrderStatus
+    {
+      add { add_OrderStatus(value); }
+      remove { remove_OrderStatus(value); }
+    }
+    
+    event _DICE_gTradeEvents_FillOrderEventHandler _DICE_gTradeEvents_Event.FillOrder
+    {
+      add { add_FillOrder(value); }
+      remove { remove_FillOrder(value); }
+    }
+    
+    event _DICE_gTradeEvents_StatementUpdateEventHandler _DICE_gTradeEvents_Event.StatementUpdate
+    {
+      add { add_StatementUpdate(value); }
+      remove { remove_StatementUpdate(value); }
+    }
+    
+    event _DICE_gTradeEvents_LogEventHandler _DICE_gTradeEvents_Event.Log
+    {
+      add { add_Log(value); }
+      remove { remove_Log(value); }
+    }
+    
+    event _DICE_gTradeEvents_QueryUpdateEventHandler _DICE_gTradeEvents_Event.QueryUpdate
+    {
+      add { add_QueryUpdate(value); }
+      remove { remove_QueryUpdate(value); }
+    }
+    
     /// <summary>
     /// host must be the COM object itself. The cast throws InvalidCastException if it does not
     /// expose IConnectionPointContainer. Nothing is advised until the first handler is added.
@@ -723,5 +771,13 @@ namespace ICE_GTRADELib
     [DispId(-552)]
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     public virtual extern void AboutBox();
+    public virtual extern event _DICE_gTradeEvents_LoginReadyEventHandler LoginReady;
+    public virtual extern event _DICE_gTradeEvents_LoginFailEventHandler LoginFail;
+    public virtual extern event _DICE_gTradeEvents_ConnectionLostEventHandler ConnectionLost;
+    public virtual extern event _DICE_gTradeEvents_OrderStatusEventHandler OrderStatus;
+    public virtual extern event _DICE_gTradeEvents_FillOrderEventHandler FillOrder;
+    public virtual extern event _DICE_gTradeEvents_StatementUpdateEventHandler StatementUpdate;
+    public virtual extern event _DICE_gTradeEvents_LogEventHandler Log;
+    public virtual extern event _DICE_gTradeEvents_QueryUpdateEventHandler QueryUpdate;
   }
 }

@@ -120,6 +120,13 @@ namespace ICE_GTRADELib
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("3759791F-315B-48B0-B7E3-93363F95A55A")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(ICE_gTradeClass))]
+    public interface ICE_gTrade : _DICE_gTrade, _DICE_gTradeEvents_Event
+    {
+    }
+    
+    [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.GuidAttribute("EA9FD743-B0AD-4BE1-948D-3F707699B1D4")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
@@ -182,6 +189,28 @@ namespace ICE_GTRADELib
     
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _DICE_gTradeEvents_QueryUpdateEventHandler([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strQueryName);
+    
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DICE_gTradeEvents), typeof(_DICE_gTradeEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public interface _DICE_gTradeEvents_Event
+    {
+        
+        event _DICE_gTradeEvents_LoginReadyEventHandler LoginReady;
+        
+        event _DICE_gTradeEvents_LoginFailEventHandler LoginFail;
+        
+        event _DICE_gTradeEvents_ConnectionLostEventHandler ConnectionLost;
+        
+        event _DICE_gTradeEvents_OrderStatusEventHandler OrderStatus;
+        
+        event _DICE_gTradeEvents_FillOrderEventHandler FillOrder;
+        
+        event _DICE_gTradeEvents_StatementUpdateEventHandler StatementUpdate;
+        
+        event _DICE_gTradeEvents_LogEventHandler Log;
+        
+        event _DICE_gTradeEvents_QueryUpdateEventHandler QueryUpdate;
+    }
 }
 // </auto-generated>
 #pragma warning restore CS1591

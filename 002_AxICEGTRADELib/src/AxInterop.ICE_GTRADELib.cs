@@ -539,7 +539,7 @@ namespace AxICE_GTRADELib
             {
                 throw new InvalidActiveXStateException("TouchanceLogin", ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.TouchanceLogin(strProfilePath, strSession);
+            return this.ocx.JalrelorLogin(strProfilePath, strSession);
         }
 
         public virtual void TouchanceLoginY(string strLicenseFile)
@@ -548,7 +548,7 @@ namespace AxICE_GTRADELib
             {
                 throw new InvalidActiveXStateException("TouchanceLoginY", ActiveXInvokeKind.MethodInvoke);
             }
-            this.ocx.TouchanceLoginY(strLicenseFile);
+            this.ocx.JalrelorLoginY(strLicenseFile);
         }
 
         public virtual int TouchanceLoginX(string strLoginInfo)
@@ -557,7 +557,7 @@ namespace AxICE_GTRADELib
             {
                 throw new InvalidActiveXStateException("TouchanceLoginX", ActiveXInvokeKind.MethodInvoke);
             }
-            return this.ocx.TouchanceLoginX(strLoginInfo);
+            return this.ocx.JalrelorLoginX(strLoginInfo);
         }
     }
 
