@@ -11,7 +11,10 @@ using AxICE_GTRADELib;
 internal static class Program
 {
     private static AxICE_gTrade trade;
-    private static readonly List<string> orderFields = new List<string>();
+    /// <summary>
+    /// The order fields given, each with whether it was set as text.
+    /// </summary>
+    private static readonly List<KeyValuePair<int, bool>> orderFields = new List<KeyValuePair<int, bool>>();
 
     [STAThread]
     private static int Main(string[] args)
@@ -51,7 +54,7 @@ internal static class Program
                 {
                     trade.SetOrderInfoValue(field, double.Parse(args[i].Substring(at + 1), CultureInfo.InvariantCulture));
                 }
-                orderFields.Add(args[i].Substring(0, at + 1));
+                orderFields.Add(new KeyValuePair<int, bool>(field, args[i][at] == '='));
             }
             Console.WriteLine("ProcessOrder returned " + trade.ProcessOrder());
             Console.WriteLine("QueryStatement returned " + trade.QueryStatement(1));
@@ -68,10 +71,9 @@ internal static class Program
     private static string Order(int row, Func<int, int, string> text, Func<int, int, double> value)
     {
         string line = "";
-        foreach (string field in orderFields)
+        foreach (KeyValuePair<int, bool> field in orderFields)
         {
-            int n = int.Parse(field.Substring(0, field.Length - 1));
-            line += " " + field + (field.EndsWith("=") ? text(row, n) : value(row, n).ToString(CultureInfo.InvariantCulture));
+            line += " " + field.Key + (field.Value ? "=" + text(row, field.Key) : ":" + value(row, field.Key).ToString(CultureInfo.InvariantCulture));
         }
         return line;
     }
