@@ -625,11 +625,23 @@ namespace ICE_GTRADELib
                                    host;
     }
     /// <summary>
-    /// This only suppresses finalization. Handlers still attached stay advised until removed one by
-    /// one.
+    /// Unadvises every helper still attached and releases the connection point, as removing the last
+    /// handler does, so the component stops calling them. A later add starts over through Init.
     /// </summary>
     public void Dispose()
     {
+      lock (this)
+      {
+        if (m_ConnectionPoint != null)
+        {
+          foreach (_DICE_gTradeEvents_SinkHelper helper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+          System.Runtime.InteropServices.Marshal.ReleaseComObject
+          (m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       GC.SuppressFinalize(this);
     }
   }
