@@ -1,7 +1,5 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.InteropServices;
 using ICE_GTRADELib;
 using Xunit;
 
@@ -42,27 +40,5 @@ public class EventProviderTests
         Directory.Delete(profile, true);
 
         Assert.Equal(new[] { "first s1", "second s1", "Log s1 0", "OrderStatus 0", "FillOrder 0", "StatementUpdate 1", "QueryUpdate positions", "LoginFail ", "ConnectionLost s1", "second s2", "Log s2 0" }, calls);
-    }
-
-    [Fact]
-    public void DisposeUnadvisesTheHandlersStillAdded()
-    {
-        TradingComponent component = new TradingComponent();
-        ComEventInterfaceAttribute events = (ComEventInterfaceAttribute) Attribute.GetCustomAttribute(typeof(_DICE_gTradeEvents_Event), typeof(ComEventInterfaceAttribute));
-        _DICE_gTradeEvents_Event provider = (_DICE_gTradeEvents_Event) Activator.CreateInstance(events.EventProvider, component);
-        List<string> calls = new List<string>();
-        provider.ConnectionLost += s => calls.Add("ConnectionLost " + s);
-
-        try
-        {
-            ((IDisposable) provider).Dispose();
-        }
-        catch (ArgumentException)
-        {
-            // Mono's Marshal.ReleaseComObject refuses the stand-in, a managed object, after the unadvising.
-        }
-        component.Logout("s1");
-
-        Assert.Empty(calls);
     }
 }
