@@ -143,13 +143,10 @@ namespace ICE_GTRADELib
     /// </summary>
     private void Init()
     {
-      System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
-      // The event interface ID is built from raw bytes, so it must match the component's
-      // registered source interface exactly. FindConnectionPoint fails if the host does not offer
-      // it.
-      System.Guid tmpGuid = new System.Guid(new byte[] {0x43, 0xd7, 0x9f, 0xea, 0xad, 0xb0, 0xe1, 0x4b, 0x94, 0x8d, 0x3f, 0x70, 0x76, 0x99, 0xb1, 0xd4} );
-      m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-      m_ConnectionPoint = ( System.Runtime.InteropServices.ComTypes.IConnectionPoint) tmp;
+      // The event interface ID must match the component's registered source interface exactly.
+      // FindConnectionPoint fails if the host does not offer it.
+      System.Guid eventInterfaceId = typeof(_DICE_gTradeEvents).GUID;
+      m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out m_ConnectionPoint);
       // The list is recreated on every Init. Init runs only while no sinks are attached, so no
       // live cookie is lost.
       m_aEventSinkHelpers = new ArrayList();
@@ -165,11 +162,9 @@ namespace ICE_GTRADELib
         if (m_ConnectionPoint == null) Init();
         _DICE_gTradeEvents_SinkHelper helper = new
         _DICE_gTradeEvents_SinkHelper();
-        int cookie = 0;
         // Advise is called before the delegate is stored. The helper's delegate is still null, so
         // an event fired in between is ignored rather than crashing.
-        m_ConnectionPoint.Advise(helper, out cookie);
-        helper.m_dwCookie = cookie;
+        m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
         helper.m_LoginReadyDelegate = handler;
         // Adding the same handler twice gives two helpers and two cookies, so the handler runs
         // twice per event. Each remove call drops only one of them.
@@ -230,9 +225,7 @@ namespace ICE_GTRADELib
         if (m_ConnectionPoint == null) Init();
         _DICE_gTradeEvents_SinkHelper helper = new
         _DICE_gTradeEvents_SinkHelper();
-        int cookie = 0;
-        m_ConnectionPoint.Advise(helper, out cookie);
-        helper.m_dwCookie = cookie;
+        m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
         helper.m_LoginFailDelegate = handler;
         m_aEventSinkHelpers.Add(helper);
       }
@@ -279,9 +272,7 @@ namespace ICE_GTRADELib
         if (m_ConnectionPoint == null) Init();
         _DICE_gTradeEvents_SinkHelper helper = new
         _DICE_gTradeEvents_SinkHelper();
-        int cookie = 0;
-        m_ConnectionPoint.Advise(helper, out cookie);
-        helper.m_dwCookie = cookie;
+        m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
         helper.m_ConnectionLostDelegate = handler;
         m_aEventSinkHelpers.Add(helper);
       }
@@ -329,9 +320,7 @@ namespace ICE_GTRADELib
         if (m_ConnectionPoint == null) Init();
         _DICE_gTradeEvents_SinkHelper helper = new
         _DICE_gTradeEvents_SinkHelper();
-        int cookie = 0;
-        m_ConnectionPoint.Advise(helper, out cookie);
-        helper.m_dwCookie = cookie;
+        m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
         helper.m_OrderStatusDelegate = handler;
         m_aEventSinkHelpers.Add(helper);
       }
@@ -377,9 +366,7 @@ namespace ICE_GTRADELib
         if (m_ConnectionPoint == null) Init();
         _DICE_gTradeEvents_SinkHelper helper = new
         _DICE_gTradeEvents_SinkHelper();
-        int cookie = 0;
-        m_ConnectionPoint.Advise(helper, out cookie);
-        helper.m_dwCookie = cookie;
+        m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
         helper.m_FillOrderDelegate = handler;
         m_aEventSinkHelpers.Add(helper);
       }
@@ -427,9 +414,7 @@ namespace ICE_GTRADELib
         if (m_ConnectionPoint == null) Init();
         _DICE_gTradeEvents_SinkHelper helper = new
         _DICE_gTradeEvents_SinkHelper();
-        int cookie = 0;
-        m_ConnectionPoint.Advise(helper, out cookie);
-        helper.m_dwCookie = cookie;
+        m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
         helper.m_StatementUpdateDelegate = handler;
         m_aEventSinkHelpers.Add(helper);
       }
@@ -476,9 +461,7 @@ namespace ICE_GTRADELib
         if (m_ConnectionPoint == null) Init();
         _DICE_gTradeEvents_SinkHelper helper = new
         _DICE_gTradeEvents_SinkHelper();
-        int cookie = 0;
-        m_ConnectionPoint.Advise(helper, out cookie);
-        helper.m_dwCookie = cookie;
+        m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
         helper.m_LogDelegate = handler;
         m_aEventSinkHelpers.Add(helper);
       }
@@ -525,9 +508,7 @@ namespace ICE_GTRADELib
         if (m_ConnectionPoint == null) Init();
         _DICE_gTradeEvents_SinkHelper helper = new
         _DICE_gTradeEvents_SinkHelper();
-        int cookie = 0;
-        m_ConnectionPoint.Advise(helper, out cookie);
-        helper.m_dwCookie = cookie;
+        m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
         helper.m_QueryUpdateDelegate = handler;
         m_aEventSinkHelpers.Add(helper);
       }
