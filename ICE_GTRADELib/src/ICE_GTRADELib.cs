@@ -45,11 +45,11 @@ namespace ICE_GTRADELib
       }
     }
     
-    public void LoginFail(string strSession, string strMessage)
+    public void LoginFail(string strSession, string strErrorMsg)
     {
       if (m_LoginFailDelegate != null)
       {
-        m_LoginFailDelegate(strSession, strMessage);
+        m_LoginFailDelegate(strSession, strErrorMsg);
         return;
       }
     }
@@ -63,20 +63,20 @@ namespace ICE_GTRADELib
       }
     }
     
-    public void OrderStatus(int bEnd)
+    public void OrderStatus(int nIndex)
     {
       if (m_OrderStatusDelegate != null)
       {
-        m_OrderStatusDelegate(bEnd);
+        m_OrderStatusDelegate(nIndex);
         return;
       }
     }
     
-    public void FillOrder(int bEnd)
+    public void FillOrder(int nIndex)
     {
       if (m_FillOrderDelegate != null)
       {
-        m_FillOrderDelegate(bEnd);
+        m_FillOrderDelegate(nIndex);
         return;
       }
     }
@@ -90,20 +90,20 @@ namespace ICE_GTRADELib
       }
     }
     
-    public void Log(string strSessionName, int nLogCode, string strMessage)
+    public void Log(string strSession, int nLogType, string strLog)
     {
       if (m_LogDelegate != null)
       {
-        m_LogDelegate(strSessionName, nLogCode, strMessage);
+        m_LogDelegate(strSession, nLogType, strLog);
         return;
       }
     }
     
-    public void QueryUpdate(string bsName)
+    public void QueryUpdate(string strQueryName)
     {
       if (m_QueryUpdateDelegate != null)
       {
-        m_QueryUpdateDelegate(bsName);
+        m_QueryUpdateDelegate(strQueryName);
         return;
       }
     }
