@@ -291,9 +291,7 @@ namespace AxICE_GTRADELib
             {
                 throw new InvalidActiveXStateException("GetFillOrderValue", ActiveXInvokeKind.MethodInvoke);
             }
-            // The cast makes the return value a double whatever numeric type the interface
-            // reports.
-            return (double) this.ocx.GetFillOrderValue(nIndex, nField);
+            return this.ocx.GetFillOrderValue(nIndex, nField);
         }
 
         public virtual int GetOrderCount()
@@ -324,7 +322,7 @@ namespace AxICE_GTRADELib
             {
                 throw new InvalidActiveXStateException("GetOrderValue", ActiveXInvokeKind.MethodInvoke);
             }
-            return (double) this.ocx.GetOrderValue(nIndex, nField);
+            return this.ocx.GetOrderValue(nIndex, nField);
         }
 
         public virtual int GetQueryCount(string strQueryName)
@@ -351,7 +349,7 @@ namespace AxICE_GTRADELib
             {
                 throw new InvalidActiveXStateException("GetQueryValue", ActiveXInvokeKind.MethodInvoke);
             }
-            return (double) this.ocx.GetQueryValue(strQueryName, nIndex, nFieldIndex);
+            return this.ocx.GetQueryValue(strQueryName, nIndex, nFieldIndex);
         }
 
         /// <summary>
@@ -382,7 +380,7 @@ namespace AxICE_GTRADELib
             {
                 throw new InvalidActiveXStateException("GetStatementValue", ActiveXInvokeKind.MethodInvoke);
             }
-            return (double) this.ocx.GetStatementValue(nInfoType, nIndex, nField);
+            return this.ocx.GetStatementValue(nInfoType, nIndex, nField);
         }
 
         /// <summary>
@@ -623,50 +621,42 @@ namespace AxICE_GTRADELib
         /// </summary>
         public virtual void ConnectionLost(string strSession)
         {
-            _DICE_gTradeEvents_ConnectionLostEvent ePA = new _DICE_gTradeEvents_ConnectionLostEvent(strSession);
-            this.parent.RaiseOnConnectionLost(this.parent, ePA);
+            this.parent.RaiseOnConnectionLost(this.parent, new _DICE_gTradeEvents_ConnectionLostEvent(strSession));
         }
 
         public virtual void FillOrder(int nIndex)
         {
-            _DICE_gTradeEvents_FillOrderEvent ePA = new _DICE_gTradeEvents_FillOrderEvent(nIndex);
-            this.parent.RaiseOnFillOrder(this.parent, ePA);
+            this.parent.RaiseOnFillOrder(this.parent, new _DICE_gTradeEvents_FillOrderEvent(nIndex));
         }
 
         public virtual void Log(string strSession, int nLogType, string strLog)
         {
-            _DICE_gTradeEvents_LogEvent ePA = new _DICE_gTradeEvents_LogEvent(strSession, nLogType, strLog);
-            this.parent.RaiseOnLog(this.parent, ePA);
+            this.parent.RaiseOnLog(this.parent, new _DICE_gTradeEvents_LogEvent(strSession, nLogType, strLog));
         }
 
         public virtual void LoginFail(string strSession, string strErrorMsg)
         {
-            _DICE_gTradeEvents_LoginFailEvent ePA = new _DICE_gTradeEvents_LoginFailEvent(strSession, strErrorMsg);
-            this.parent.RaiseOnLoginFail(this.parent, ePA);
+            this.parent.RaiseOnLoginFail(this.parent, new _DICE_gTradeEvents_LoginFailEvent(strSession, strErrorMsg));
         }
 
         public virtual void LoginReady(string strSession)
         {
-            _DICE_gTradeEvents_LoginReadyEvent ePA = new _DICE_gTradeEvents_LoginReadyEvent(strSession);
-            this.parent.RaiseOnLoginReady(this.parent, ePA);
+            this.parent.RaiseOnLoginReady(this.parent, new _DICE_gTradeEvents_LoginReadyEvent(strSession));
         }
 
         public virtual void OrderStatus(int nIndex)
         {
-            _DICE_gTradeEvents_OrderStatusEvent ePA = new _DICE_gTradeEvents_OrderStatusEvent(nIndex);
-            this.parent.RaiseOnOrderStatus(this.parent, ePA);
+            this.parent.RaiseOnOrderStatus(this.parent, new _DICE_gTradeEvents_OrderStatusEvent(nIndex));
         }
 
         public virtual void QueryUpdate(string strQueryName)
         {
-            _DICE_gTradeEvents_QueryUpdateEvent ePA = new _DICE_gTradeEvents_QueryUpdateEvent(strQueryName);
-            this.parent.RaiseOnQueryUpdate(this.parent, ePA);
+            this.parent.RaiseOnQueryUpdate(this.parent, new _DICE_gTradeEvents_QueryUpdateEvent(strQueryName));
         }
 
         public virtual void StatementUpdate(int nInfoType)
         {
-            _DICE_gTradeEvents_StatementUpdateEvent ePA = new _DICE_gTradeEvents_StatementUpdateEvent(nInfoType);
-            this.parent.RaiseOnStatementUpdate(this.parent, ePA);
+            this.parent.RaiseOnStatementUpdate(this.parent, new _DICE_gTradeEvents_StatementUpdateEvent(nInfoType));
         }
     }
 
