@@ -31,7 +31,6 @@ namespace ICE_GTRADELib
         private readonly List<Row> fills = new List<Row>();
         private readonly Dictionary<int, List<Row>> statements = new Dictionary<int, List<Row>>();
         private readonly Dictionary<string, List<Row>> queries = new Dictionary<string, List<Row>>();
-        private readonly Dictionary<string, int> securities = new Dictionary<string, int>();
 
         /// <summary>
         /// The events are handed to the provider that the interop assembly names for them, with this
@@ -258,7 +257,6 @@ namespace ICE_GTRADELib
 
         public void SetSecurities(int nSecurityType, string strSecurityName, int nSecurityValue)
         {
-            this.securities[strSecurityName] = nSecurityValue;
             this.Raise(sink => sink.Log("", nSecurityType, "Security " + strSecurityName + " set to " + nSecurityValue));
         }
 
